@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace WindowsFormsApplication1
@@ -23,7 +22,6 @@ namespace WindowsFormsApplication1
 
         [DllImport("PDFtoX.dll", EntryPoint = "ExportIMG")] public static extern int ExportIMG(int hPDF, string szDir, string szPrefix, int nFormat, int dpi, int nBit, int nFrom, int nTo, PDFtoX.CB_PROGRESS ProgressFun);
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public PDFtoX()
         {
         }
